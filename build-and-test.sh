@@ -4,5 +4,5 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build SuperAgilis.slnx
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+LD_PRELOAD="$PWD/stubs/kernel32/kernel32.so" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
     dotnet test SuperAgilis.slnx --no-build

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using SuperAgilisGUI.Components;
+using Pelrevan.SuperAGILIS.CommandInterface;
 
 namespace SuperAgilisGUI
 {

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using SuperAgilisGUI.Components;
+using Pelrevan.SuperAGILIS.CommandInterface;
 
 namespace SuperAgilisGUI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using CYMENEXAxis_Commands_v1;
 
 namespace SuperAgilisGUI
 {

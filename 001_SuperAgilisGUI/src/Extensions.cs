@@ -1,6 +1,7 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing;
+using Pelrevan.SuperAGILIS.CommandInterface;
 
 namespace SuperAgilisGUI
 {

@@ -392,10 +392,6 @@ namespace SuperAgilisGUI
             return DisplayMul;
         }
 
-        bool IsAbove = false;
-        int[] SavedXUP = new int[2];
-        int[] SavedXUM = new int[2];
-
         private void SldXF_OnValueChanged(object sender, float Value)
         {
             int CurAxe = (int)((Control)sender).Tag;

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SuperAgilisGUI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SuperAgilis.Tests
+{
+    /// <summary>
+    /// One controller stand-in served by stubs/start-controller.sh on a pseudo-terminal.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        static int NextNumber = 40;
+        public readonly string Port;
+        readonly Process Socat;
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string Dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(Dir, "SuperAgilis.slnx")))
+                    Dir = Path.GetDirectoryName(Dir.TrimEnd('/'));
+                return Dir;
+            }
+        }
+
+        public StandIn(string Model)
+        {
+            Port = "/dev/ttyUSB" + Interlocked.Increment(ref NextNumber);
+            Socat = Process.Start(new ProcessStartInfo("bash",
+                Path.Combine(RepoRoot, "stubs/start-controller.sh") + " " + Port + " " + Model) { UseShellExecute = false });
+            Harness.WaitUntil(() => File.Exists(Port), 10000);
+            // Lets Mono start the controller behind the link.
+            Thread.Sleep(1500);
+        }
+
+        public void Dispose()
+        {
+            if (!Socat.HasExited)
+                Socat.Kill();
+            Socat.WaitForExit();
+            Harness.WaitUntil(() => !File.Exists(Port), 5000);
+        }
+    }
+
+    /// <summary>
+    /// Drives the main window as a user would: its own controls and handlers, reached by name.
+    /// Message boxes and input dialogs are answered, and what they said is kept.
+    /// </summary>
+    public sealed class Harness : IDisposable
+    {
+        public readonly FrmMain Form;
+        public readonly List<string> Dialogs = new List<string>();
+        /// <summary>Text typed into the next input dialog before OK; null cancels it.</summary>
+        public string DialogInput = "";
+        readonly System.Windows.Forms.Timer DialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public Harness()
+        {
+            SuperAgilisGUI.Properties.Settings.Default.Reset();
+            Form = new FrmMain();
+            DialogTimer.Tick += AnswerDialogs;
+            DialogTimer.Start();
+            Form.Show();
+            Pump(200);
+        }
+
+        void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form Dlg in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+            {
+                Dialogs.Add(Dlg.Text + ": " + string.Join(" ", AllControls(Dlg).Select(c => c.Text)));
+                TextBox Edt = AllControls(Dlg).OfType<TextBox>().FirstOrDefault();
+                if (Edt != null && DialogInput != null)
+                    Edt.Text = DialogInput;
+                Dlg.DialogResult = DialogInput == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
+                Dlg.Close();
+            }
+        }
+
+        static IEnumerable<Control> AllControls(Control Parent)
+        {
+            foreach (Control C in Parent.Controls)
+            {
+                yield return C;
+                foreach (Control Child in AllControls(C))
+                    yield return Child;
+            }
+        }
+
+        public T Get<T>(string Name)
+        {
+            return (T)typeof(FrmMain).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        /// <summary>Calls a handler of the form with the named control as sender.</summary>
+        public void Click(string Handler, string Sender)
+        {
+            Call(Handler, Sender == null ? null : Get<object>(Sender), EventArgs.Empty);
+        }
+
+        public object Call(string Method, params object[] Args)
+        {
+            return typeof(FrmMain).GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, Args);
+        }
+
+        internal AxeInfo Axe(int Index)
+        {
+            return Get<AxeInfo[]>("Axe")[Index];
+        }
+
+        public string Log
+        {
+            get { return Get<RichTextBox>("TxtLog").Text; }
+        }
+
+        /// <summary>Chooses a port in the axis's port list, as a user does.</summary>
+        public void Connect(string Combo, string Port)
+        {
+            ComboBox Cmb = Get<ComboBox>(Combo);
+            Call("TmrCom_Tick", null, EventArgs.Empty);
+            Cmb.SelectedIndex = Cmb.Items.IndexOf(Port);
+            Pump(100);
+        }
+
+        /// <summary>Runs the status polling until the condition holds.</summary>
+        public void PollUntil(Func<bool> Condition, int TimeoutMs = 10000)
+        {
+            WaitUntil(() => { Call("TmrRefresh_Tick", null, EventArgs.Empty); return Condition(); }, TimeoutMs);
+        }
+
+        public static void Pump(int Ms)
+        {
+            Stopwatch Watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (Watch.ElapsedMilliseconds < Ms);
+        }
+
+        public static void WaitUntil(Func<bool> Condition, int TimeoutMs)
+        {
+            Stopwatch Watch = Stopwatch.StartNew();
+            while (!Condition())
+            {
+                if (Watch.ElapsedMilliseconds > TimeoutMs)
+                    throw new TimeoutException("condition not met in " + TimeoutMs + " ms");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            DialogTimer.Stop();
+            Form.Close();
+            Form.Dispose();
+            Pump(100);
+        }
+    }
+}
