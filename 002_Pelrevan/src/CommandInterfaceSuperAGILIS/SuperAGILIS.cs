@@ -3759,8 +3759,9 @@ namespace CommandInterfaceSuperAGILIS
 		}
 
 		/// <summary>
-		/// The number is taken after the first command.Length characters. For example, command
-		/// "1AC" and reply "1AC20.5" give 20.5.
+		/// The number is taken after the command where the reply starts with it. For example,
+		/// command "1AC" and reply "1AC20.5" give 20.5, and the second field "0.5" of "1DB-0.5,0.5"
+		/// gives 0.5.
 		/// </summary>
 		private void decodeDoubleFromResponse(string command, string response, out double dblValue)
 		{
@@ -3772,7 +3773,7 @@ namespace CommandInterfaceSuperAGILIS
 			{
 				if (response.Length > 0)
 				{
-					if (command.Length > 0)
+					if (command.Length > 0 && response.StartsWith(command))
 						response = response.Substring(command.Length, response.Length - command.Length);
 					// Invariant culture keeps '.' as the decimal separator whatever the PC's
 					// locale. NumberStyles.Any also accepts a sign, exponent, or thousands
