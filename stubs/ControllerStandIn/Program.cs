@@ -164,6 +164,9 @@ namespace ControllerStandIn
             while (digits < line.Length && char.IsDigit(line[digits]))
                 digits++;
             string address = line.Substring(0, digits);
+            // Only the controller whose address SA gives answers.
+            if (digits > 0 && int.Parse(address) != (int)Number("SA"))
+                return null;
             string mnemonic = Mnemonics.Where(m => line.Substring(digits).StartsWith(m))
                                        .OrderByDescending(m => m.Length).FirstOrDefault();
             if (mnemonic == null)
@@ -252,7 +255,7 @@ namespace ControllerStandIn
         void Command(string mnemonic, string argument)
         {
             double value = 0;
-            if (argument.Length > 0 && !argument.Contains(","))
+            if (argument.Length > 0 && !argument.Contains(",") && mnemonic != "ID")
                 value = double.Parse(argument, NumberStyles.Float, CultureInfo.InvariantCulture);
 
             switch (mnemonic)
@@ -330,8 +333,9 @@ namespace ControllerStandIn
                 Refuse(Parameters.ContainsKey(mnemonic) ? 'B' : 'A');
                 return;
             }
-            foreach (string v in argument.Split(','))
-                double.Parse(v, NumberStyles.Float, CultureInfo.InvariantCulture);
+            if (mnemonic != "ID")
+                foreach (string v in argument.Split(','))
+                    double.Parse(v, NumberStyles.Float, CultureInfo.InvariantCulture);
             Parameters[mnemonic] = argument;
         }
     }

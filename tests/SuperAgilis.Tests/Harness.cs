@@ -45,44 +45,38 @@ namespace SuperAgilis.Tests
 
         public void Dispose()
         {
-            if (!Socat.HasExited)
-                Socat.Kill();
+            // SIGTERM lets socat end the stand-in and remove its link.
+            Process.Start("kill", Socat.Id.ToString()).WaitForExit();
             Socat.WaitForExit();
-            Harness.WaitUntil(() => !File.Exists(Port), 5000);
         }
     }
 
     /// <summary>
-    /// Drives the main window as a user would: its own controls and handlers, reached by name.
-    /// Message boxes and input dialogs are answered, and what they said is kept.
+    /// Answers the message boxes and input dialogs that open on this thread, and keeps what they
+    /// said.
     /// </summary>
-    public sealed class Harness : IDisposable
+    public sealed class DialogAnswerer : IDisposable
     {
-        public readonly FrmMain Form;
-        public readonly List<string> Dialogs = new List<string>();
+        public readonly List<string> Texts = new List<string>();
         /// <summary>Text typed into the next input dialog before OK; null cancels it.</summary>
-        public string DialogInput = "";
-        readonly System.Windows.Forms.Timer DialogTimer = new System.Windows.Forms.Timer { Interval = 100 };
+        public string Input = "";
+        readonly System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 100 };
 
-        public Harness()
+        public DialogAnswerer()
         {
-            SuperAgilisGUI.Properties.Settings.Default.Reset();
-            Form = new FrmMain();
-            DialogTimer.Tick += AnswerDialogs;
-            DialogTimer.Start();
-            Form.Show();
-            Pump(200);
+            Timer.Tick += Answer;
+            Timer.Start();
         }
 
-        void AnswerDialogs(object sender, EventArgs e)
+        void Answer(object sender, EventArgs e)
         {
-            foreach (Form Dlg in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+            foreach (Form Dlg in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmMain) && f.Visible).ToList())
             {
-                Dialogs.Add(Dlg.Text + ": " + string.Join(" ", AllControls(Dlg).Select(c => c.Text)));
+                Texts.Add(Dlg.Text + ": " + string.Join(" ", AllControls(Dlg).Select(c => c.Text)));
                 TextBox Edt = AllControls(Dlg).OfType<TextBox>().FirstOrDefault();
-                if (Edt != null && DialogInput != null)
-                    Edt.Text = DialogInput;
-                Dlg.DialogResult = DialogInput == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
+                if (Edt != null && Input != null)
+                    Edt.Text = Input;
+                Dlg.DialogResult = Input == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
                 Dlg.Close();
             }
         }
@@ -95,6 +89,29 @@ namespace SuperAgilis.Tests
                 foreach (Control Child in AllControls(C))
                     yield return Child;
             }
+        }
+
+        public void Dispose()
+        {
+            Timer.Stop();
+        }
+    }
+
+    /// <summary>
+    /// Drives the main window as a user would: its own controls and handlers, reached by name.
+    /// Message boxes and input dialogs are answered, and what they said is kept.
+    /// </summary>
+    public sealed class Harness : IDisposable
+    {
+        public readonly FrmMain Form;
+        public readonly DialogAnswerer Dialogs = new DialogAnswerer();
+
+        public Harness()
+        {
+            SuperAgilisGUI.Properties.Settings.Default.Reset();
+            Form = new FrmMain();
+            Form.Show();
+            Pump(200);
         }
 
         public T Get<T>(string Name)
@@ -162,7 +179,7 @@ namespace SuperAgilis.Tests
 
         public void Dispose()
         {
-            DialogTimer.Stop();
+            Dialogs.Dispose();
             Form.Close();
             Form.Dispose();
             Pump(100);
