@@ -398,17 +398,17 @@ namespace SuperAgilisGUI
 
             // Above a skewed frequency of 1000, the amplitude sliders are locked at -100 and 100
             // and their user values are kept aside. Dropping back to 1000 or below restores them.
-            // IsAbove makes each change happen only once per crossing.
+            // IsAbove, one flag per axis, makes each change happen only once per crossing.
             int FSkewed = (int)SldXF[CurAxe].SkewedVal;
-            if (FSkewed <= 1000 && IsAbove)
+            if (FSkewed <= 1000 && IsAbove[CurAxe])
             {
                 SldXUM[CurAxe].Enabled = true;
                 SldXUP[CurAxe].Enabled = true;
                 SldXUM[CurAxe].SetValue(SavedXUM[CurAxe], false);
                 SldXUP[CurAxe].SetValue(SavedXUP[CurAxe], false);
-                IsAbove = false;
+                IsAbove[CurAxe] = false;
             }
-            if (FSkewed > 1000 && !IsAbove)
+            if (FSkewed > 1000 && !IsAbove[CurAxe])
             {
                 SldXUM[CurAxe].Enabled = false;
                 SldXUP[CurAxe].Enabled = false;
@@ -416,7 +416,7 @@ namespace SuperAgilisGUI
                 SavedXUP[CurAxe] = (int)SldXUP[CurAxe].Value;
                 SldXUM[CurAxe].SetValue(-100, false);
                 SldXUP[CurAxe].SetValue(100, false);
-                IsAbove = true;
+                IsAbove[CurAxe] = true;
             }
         }
 

@@ -71,7 +71,7 @@ namespace SuperAgilisGUI
         int[] SavedXUM=new int[2];
         int[] SavedXUP=new int[2];
         
-        bool IsAbove=true;
+        bool[] IsAbove={true,true};
 
         bool[] CycleActive =new bool[2];
         Thread[] CycleThreads =new Thread[2];

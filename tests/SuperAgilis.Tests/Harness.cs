@@ -72,12 +72,14 @@ namespace SuperAgilis.Tests
         {
             foreach (Form Dlg in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmMain) && f.Visible).ToList())
             {
-                Texts.Add(Dlg.Text + ": " + string.Join(" ", AllControls(Dlg).Select(c => c.Text)));
+                // Mono's message box draws its text itself and keeps it in a field.
+                FieldInfo Message = Dlg.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Texts.Add(Dlg.Text + ": " + (Message != null ? Message.GetValue(Dlg) : string.Join(" ", AllControls(Dlg).Select(c => c.Text))));
                 TextBox Edt = AllControls(Dlg).OfType<TextBox>().FirstOrDefault();
                 if (Edt != null && Input != null)
                     Edt.Text = Input;
-                Dlg.DialogResult = Input == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
-                Dlg.Close();
+                DialogResult Result = Input == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
+                AllControls(Dlg).OfType<Button>().First(b => b.DialogResult == Result || b.Text == "OK").PerformClick();
             }
         }
 
@@ -106,9 +108,13 @@ namespace SuperAgilis.Tests
         public readonly FrmMain Form;
         public readonly DialogAnswerer Dialogs = new DialogAnswerer();
 
-        public Harness()
+        public Harness(bool ResetSettings = true)
         {
-            SuperAgilisGUI.Properties.Settings.Default.Reset();
+            if (ResetSettings)
+            {
+                SuperAgilisGUI.Properties.Settings.Default.Reset();
+                SuperAgilisGUI.Properties.Settings.Default.Reload();
+            }
             Form = new FrmMain();
             Form.Show();
             Pump(200);
@@ -116,7 +122,13 @@ namespace SuperAgilis.Tests
 
         public T Get<T>(string Name)
         {
-            return (T)typeof(FrmMain).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return (T)Field(Form, Name);
+        }
+
+        /// <summary>A private field of any object.</summary>
+        public static object Field(object Obj, string Name)
+        {
+            return Obj.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Obj);
         }
 
         /// <summary>Calls a handler of the form with the named control as sender.</summary>
@@ -179,10 +191,11 @@ namespace SuperAgilis.Tests
 
         public void Dispose()
         {
-            Dialogs.Dispose();
+            // Closing validates the focused box, which may still answer with a message.
             Form.Close();
             Form.Dispose();
             Pump(100);
+            Dialogs.Dispose();
         }
     }
 }
