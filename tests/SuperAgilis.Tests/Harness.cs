@@ -75,11 +75,13 @@ namespace SuperAgilis.Tests
                 // Mono's message box draws its text itself and keeps it in a field.
                 FieldInfo Message = Dlg.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 Texts.Add(Dlg.Text + ": " + (Message != null ? Message.GetValue(Dlg) : string.Join(" ", AllControls(Dlg).Select(c => c.Text))));
-                TextBox Edt = AllControls(Dlg).OfType<TextBox>().FirstOrDefault();
+                // The input dialog's text box, or the file name box of Mono's file dialogs.
+                Control Edt = (Control)AllControls(Dlg).OfType<TextBox>().FirstOrDefault() ??
+                              AllControls(Dlg).OfType<ComboBox>().LastOrDefault(c => c.GetType() == typeof(ComboBox));
                 if (Edt != null && Input != null)
                     Edt.Text = Input;
                 DialogResult Result = Input == null && Edt != null ? DialogResult.Cancel : DialogResult.OK;
-                AllControls(Dlg).OfType<Button>().First(b => b.DialogResult == Result || b.Text == "OK").PerformClick();
+                AllControls(Dlg).OfType<Button>().First(b => b.DialogResult == Result || new[] { "OK", "Open", "Save" }.Contains(b.Text)).PerformClick();
             }
         }
 
