@@ -16,10 +16,8 @@ namespace SuperAgilis.Tests
         {
             using (StandIn X = new StandIn("CONEX-SAG-LS32P"))
             using (StandIn Y = new StandIn("CONEX-SAG-LS16"))
-            using (Harness H = new Harness())
+            using (Harness H = Harness.ConnectedBoth(X, Y))
             {
-                H.Connect("CmbComPortX", X.Port);
-                H.Connect("CmbComPortY", Y.Port);
                 Assert.Equal("Connected", H.Get<Label>("LblConnectedX").Text);
                 Assert.Equal("Connected", H.Get<Label>("LblConnectedY").Text);
                 Assert.Contains("Device ID : CONEX-SAG-LS32P", H.Log);

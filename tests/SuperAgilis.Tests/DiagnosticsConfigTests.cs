@@ -25,10 +25,8 @@ namespace SuperAgilis.Tests
         {
             using (StandIn X = new StandIn("CONEX-SAG-LS32P"))
             using (StandIn Y = new StandIn("CONEX-SAG-LS16"))
-            using (Harness H = new Harness())
+            using (Harness H = Harness.ConnectedBoth(X, Y))
             {
-                H.Connect("CmbComPortX", X.Port);
-                H.Connect("CmbComPortY", Y.Port);
                 H.Get<RadioButton>("RadioAxeY").Checked = true;
                 H.Get<Control>("EdtCommand").Text = "1ID?";
                 H.Call("EdtCommand_KeyDown", null, new KeyEventArgs(Keys.Return));
@@ -56,10 +54,8 @@ namespace SuperAgilis.Tests
         {
             using (StandIn X = new StandIn("CONEX-SAG-LS32P"))
             using (StandIn Y = new StandIn("CONEX-SAG-LS16"))
-            using (Harness H = new Harness())
+            using (Harness H = Harness.ConnectedBoth(X, Y))
             {
-                H.Connect("CmbComPortX", X.Port);
-                H.Connect("CmbComPortY", Y.Port);
                 Settings.Default.DiagDelay = 1;
                 string File1 = Path.GetTempFileName(), File2 = File1 + ".cmd.txt", Text = File1 + ".history.txt";
                 File.WriteAllLines(File1, new[] { "Y;1XF500", "", "X;1TS", "1XF700" });

@@ -163,6 +163,16 @@ namespace SuperAgilis.Tests
             Pump(100);
         }
 
+        /// <summary>A new window with X and Y connected, their states read once.</summary>
+        public static Harness ConnectedBoth(StandIn X, StandIn Y)
+        {
+            Harness H = new Harness();
+            H.Connect("CmbComPortX", X.Port);
+            H.Connect("CmbComPortY", Y.Port);
+            H.PollUntil(() => H.Axe(0).LastState != EControllerState.Unknown && H.Axe(1).LastState != EControllerState.Unknown);
+            return H;
+        }
+
         /// <summary>Runs the status polling until the condition holds.</summary>
         public void PollUntil(Func<bool> Condition, int TimeoutMs = 10000)
         {

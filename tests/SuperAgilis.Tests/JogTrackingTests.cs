@@ -16,21 +16,12 @@ namespace SuperAgilis.Tests
             Target.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Target, new object[] { Args });
         }
 
-        static Harness ConnectedBoth(StandIn X, StandIn Y)
-        {
-            Harness H = new Harness();
-            H.Connect("CmbComPortX", X.Port);
-            H.Connect("CmbComPortY", Y.Port);
-            H.PollUntil(() => H.Axe(0).LastState != EControllerState.Unknown && H.Axe(1).LastState != EControllerState.Unknown);
-            return H;
-        }
-
         [Fact]
         public void JogKeysJogAtTheChosenSpeedReleaseStopsAndTogglesAndReverseApply()
         {
             using (StandIn X = new StandIn("CONEX-SAG-LS32P"))
             using (StandIn Y = new StandIn("CONEX-SAG-LS16"))
-            using (Harness H = ConnectedBoth(X, Y))
+            using (Harness H = Harness.ConnectedBoth(X, Y))
             {
                 H.Axe(0).Cmd_OR();
                 H.PollUntil(() => H.Axe(0).LastStateSimple == EControllerSimpleState.ReadyClosedLoop);
@@ -69,7 +60,7 @@ namespace SuperAgilis.Tests
         {
             using (StandIn X = new StandIn("CONEX-SAG-LS32P"))
             using (StandIn Y = new StandIn("CONEX-SAG-LS16"))
-            using (Harness H = ConnectedBoth(X, Y))
+            using (Harness H = Harness.ConnectedBoth(X, Y))
             {
                 H.Get<TabControl>("TabMain").SelectedTab = H.Get<TabPage>("TabTracking");
                 H.Call("TabTracking_Enter", null, EventArgs.Empty);
