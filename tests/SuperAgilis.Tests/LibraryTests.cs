@@ -35,6 +35,25 @@ namespace SuperAgilis.Tests
         }
 
         [Fact]
+        public void VcpAttributesAreSetAndReadOnTheOpenPort()
+        {
+            using (StandIn Stage = new StandIn("CONEX-SAG-LS16"))
+            {
+                VCPWrap Vcp = new VCPWrap();
+                Assert.Equal(VCPWrap.NO_ERROR, Vcp.Open(Stage.Port, 57600));
+                string Value = "";
+                Assert.Equal(0, Vcp.SetAttribute(Stage.Port, VCPWrap.TIMEOUT, "2000"));
+                Assert.Equal(0, Vcp.GetAttribute(Stage.Port, VCPWrap.TIMEOUT, ref Value));
+                Assert.Equal("2000", Value);
+                Assert.Equal(0, Vcp.GetAttribute(Stage.Port, VCPWrap.BAUDRATE, ref Value));
+                Assert.Equal("57600", Value);
+                Assert.Equal(-1, Vcp.SetAttribute(Stage.Port, "Parity", "None"));
+                Assert.Equal(VCPWrap.NO_ERROR, Vcp.Close());
+                Assert.Equal(-1, Vcp.Close());
+            }
+        }
+
+        [Fact]
         public void TypedSettersAreReadBackByTheirGettersOneAndSeveralValues()
         {
             using (StandIn Stage = new StandIn("CONEX-SAG-LS32P"))
