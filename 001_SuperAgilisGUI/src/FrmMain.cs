@@ -258,8 +258,9 @@ namespace SuperAgilisGUI
                 LogStream.Close();
             try
             {
-                String filename = SuperAgilisGUI.Properties.Settings.Default.LogPath + "\\" +
-                                  SuperAgilisGUI.Properties.Settings.Default.LogName;
+                // The file is the one the path and name boxes hold, so Validating checks what
+                // was typed before Validated stores it in the settings.
+                String filename = EdtLogFilePath.Text + "\\" + EdtLogFileName.Text;
                 if (File.Exists(filename))
                 {
                     FileInfo fi = new FileInfo(filename);
@@ -269,8 +270,7 @@ namespace SuperAgilisGUI
                         File.Delete(filename);
                 }
 
-                LogStream = File.AppendText(SuperAgilisGUI.Properties.Settings.Default.LogPath + "\\" +
-                                            SuperAgilisGUI.Properties.Settings.Default.LogName);
+                LogStream = File.AppendText(filename);
                 if (LogStream == null)
                     MessageBox.Show("Invalid log file path , name or acces rights !");
             }
@@ -306,9 +306,8 @@ namespace SuperAgilisGUI
                     {
                         EdtLogFilePath.Text = dlg.SelectedPath;
                         SuperAgilisGUI.Properties.Settings.Default.LogPath = dlg.SelectedPath;
-                        // The path setting is updated before the reopen, because
-                        // VerifyAndOpenLogFile builds the file name from settings rather than from
-                        // the text boxes.
+                        // The path box is updated before the reopen, because
+                        // VerifyAndOpenLogFile builds the file name from the text boxes.
                         VerifyAndOpenLogFile();
                     }
                 }

@@ -81,6 +81,19 @@ namespace SuperAgilis.Tests
             }
         }
 
+        /// <summary>
+        /// Raises the log boxes' handlers in the order WinForms does: Validating, then Validated
+        /// only when not cancelled. True when accepted.
+        /// </summary>
+        static bool ValidateLogBox(Harness H)
+        {
+            CancelEventArgs E = new CancelEventArgs();
+            H.Call("EdtLogFile_Validating", null, E);
+            if (!E.Cancel)
+                H.Call("EdtLogFile_Validated", null, null);
+            return !E.Cancel;
+        }
+
         [Fact]
         public void ConfigurationIsValidatedAndKeptAcrossRestarts()
         {
@@ -89,17 +102,14 @@ namespace SuperAgilis.Tests
             using (Harness H = new Harness())
             {
                 Control Path_ = H.Get<Control>("EdtLogFilePath");
-                CancelEventArgs E = new CancelEventArgs();
+                string Before = Settings.Default.LogPath;
                 Path_.Text = "/no/such/folder";
-                H.Call("EdtLogFile_Validated", null, null);
-                H.Call("EdtLogFile_Validating", null, E);
-                Assert.True(E.Cancel);
+                Assert.False(ValidateLogBox(H));
+                Assert.Equal(Before, Settings.Default.LogPath);
 
                 Path_.Text = Dir;
-                H.Call("EdtLogFile_Validated", null, null);
-                E = new CancelEventArgs();
-                H.Call("EdtLogFile_Validating", null, E);
-                Assert.False(E.Cancel);
+                Assert.True(ValidateLogBox(H));
+                Assert.True(File.Exists(Path.Combine(Dir, "SA_Log.txt")));
                 H.Get<CheckBox>("ChkLogDebug").Checked = true;
                 H.Get<CheckBox>("ChkLogInfo").Checked = false;
                 H.Get<SuperAgilisGUI.CtrlToggleButton>("ChkReverseY").State = true;
@@ -123,8 +133,7 @@ namespace SuperAgilis.Tests
                 string Dir = Path.GetTempPath(), Name = "SuperAgilisLog" + Guid.NewGuid().ToString("N") + ".txt";
                 H.Get<Control>("EdtLogFilePath").Text = Dir;
                 H.Get<Control>("EdtLogFileName").Text = Name;
-                H.Call("EdtLogFile_Validated", null, null);
-                H.Call("EdtLogFile_Validating", null, new CancelEventArgs());
+                Assert.True(ValidateLogBox(H));
                 RichTextBox Log = H.Get<RichTextBox>("TxtLog");
                 H.Click("BtnClearLogs_Click", null);
                 Assert.Equal("", Log.Text);

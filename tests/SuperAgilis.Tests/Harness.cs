@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -114,8 +116,11 @@ namespace SuperAgilis.Tests
         {
             if (ResetSettings)
             {
-                SuperAgilisGUI.Properties.Settings.Default.Reset();
-                SuperAgilisGUI.Properties.Settings.Default.Reload();
+                // Each setting takes its default by hand: Mono's Reset keeps the saved values of a
+                // process that has not read them yet.
+                foreach (SettingsProperty P in SuperAgilisGUI.Properties.Settings.Default.Properties)
+                    SuperAgilisGUI.Properties.Settings.Default[P.Name] =
+                        TypeDescriptor.GetConverter(P.PropertyType).ConvertFromInvariantString((string)P.DefaultValue);
             }
             Form = new FrmMain();
             Form.Show();

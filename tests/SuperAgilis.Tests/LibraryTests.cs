@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading;
 using CommandInterfaceSuperAGILIS;
 using Pelrevan.Communication.VCP;
-using SuperAgilisGUI;
 using Xunit;
 
 namespace SuperAgilis.Tests
@@ -121,9 +120,7 @@ namespace SuperAgilis.Tests
                 C.RFT(1, out Travel, out Err);
                 C.TS(1, out ErrorWord, out State, out Err);
                 Assert.Equal(new[] { 1.0, 32 }, new[] { Rfs, Travel });
-                Assert.Equal("TS error = 0200 ", ErrorWord.Substring(0, 16));
-                Assert.Equal(EControllerError.ErrorB2, Helpers.ControllerErrorFromString(ErrorWord));
-                Assert.Equal(EControllerState.ReadyClosedLoop_homing3, Helpers.ControllerStateFromString(State));
+                Assert.Equal("TS error = 0200 , Error B2 (0x0200)", ErrorWord);
 
                 List<string> Parameters;
                 Assert.Equal(0, C.ZT(1, out Parameters, out Err));

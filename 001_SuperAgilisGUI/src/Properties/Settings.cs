@@ -23,7 +23,7 @@ namespace SuperAgilisGUI.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("SuperAgilisGUI.log")]
+        [DefaultSettingValue("SA_Log.txt")]
         public string LogName
         {
             get { return (string)this["LogName"]; }
