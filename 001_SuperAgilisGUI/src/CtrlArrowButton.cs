@@ -87,13 +87,14 @@ namespace SuperAgilisGUI
             // or press shade.
             if (!Enabled)
                 ArrowCol = ControlHelpers.GetInactiveBlue(ArrowColor);
-            Pen Border = new Pen(BorderCol);
-            Brush BackBrush = new SolidBrush(ArrowCol);
             // A null pen tells the drawing helper to fill only.
-            if (!DrawBorder)
-                Border = null;
+            Pen Border = DrawBorder ? new Pen(BorderCol) : null;
+            Brush BackBrush = new SolidBrush(ArrowCol);
 
             G.DrawAndFillTriangleArrowInBounds(Border, BackBrush, CornerRounding, ArrowDirection, ClientRectangle);
+            if (Border != null)
+                Border.Dispose();
+            BackBrush.Dispose();
         }
     }
 }

@@ -36,7 +36,8 @@ namespace SuperAgilisGUI
             }
             if (!Enabled)
                 ArrowCol = ControlHelpers.GetInactiveBlue(ArrowColor);
-            Pen Border = new Pen(BorderCol);
+            // As in the base, a null pen draws no border.
+            Pen Border = DrawBorder ? new Pen(BorderCol) : null;
             Brush BackBrush = new SolidBrush(ArrowCol);
 
             Rectangle R1, R2;
@@ -75,6 +76,9 @@ namespace SuperAgilisGUI
 
             G.DrawAndFillTriangleArrowInBounds(Border, BackBrush, CornerRounding, ArrowDirection, R1);
             G.DrawAndFillTriangleArrowInBounds(Border, BackBrush, CornerRounding, ArrowDirection, R2);
+            if (Border != null)
+                Border.Dispose();
+            BackBrush.Dispose();
         }
     }
 }

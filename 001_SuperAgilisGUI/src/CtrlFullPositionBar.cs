@@ -97,16 +97,20 @@ namespace SuperAgilisGUI
 
             Pen BlackPen = new Pen(Color.Black);
             Pen WhitePen = new Pen(this.ForeColor);
+            Brush WhiteBrush = WhitePen.Brush;
             Gr.DrawLine(BlackPen, XPos, 0, XPos, this.ClientSize.Height);
 
 
             String CurPos = CurrentPos.ToString(FormatString);
             SizeF TextSize = Gr.MeasureString(CurPos, this.Font);
-            Gr.DrawString(CurPos, this.Font, WhitePen.Brush, (ClientSize.Width - TextSize.Width) / 2, 4);
+            Gr.DrawString(CurPos, this.Font, WhiteBrush, (ClientSize.Width - TextSize.Width) / 2, 4);
             CurPos = TravelMax.ToString(FormatString);
             TextSize = Gr.MeasureString(CurPos, this.Font);
-            Gr.DrawString(CurPos, this.Font, WhitePen.Brush, ClientSize.Width - TextSize.Width, ClientSize.Height - TextSize.Height);
-            Gr.DrawString(TravelMin.ToString(FormatString), this.Font, WhitePen.Brush, 2, ClientSize.Height - TextSize.Height);
+            Gr.DrawString(CurPos, this.Font, WhiteBrush, ClientSize.Width - TextSize.Width, ClientSize.Height - TextSize.Height);
+            Gr.DrawString(TravelMin.ToString(FormatString), this.Font, WhiteBrush, 2, ClientSize.Height - TextSize.Height);
+            BlackPen.Dispose();
+            WhitePen.Dispose();
+            WhiteBrush.Dispose();
             
         }
     }

@@ -385,7 +385,8 @@ namespace SuperAgilisGUI
                     // from the right edge when reversed.
                     if (LastLabelX <= LineTop.X)
                     {
-                        Gr.DrawString(Text, this.Font, (DisabledX ? Gray2 : Gray1).Brush, LineTop.X, LineTop.Y - 14);
+                        using (Brush LabelBrush = (DisabledX ? Gray2 : Gray1).Brush)
+                            Gr.DrawString(Text, this.Font, LabelBrush, LineTop.X, LineTop.Y - 14);
                         LastLabelX = LineTop.X + TextSize.Width;
                     }
                 }
@@ -393,7 +394,8 @@ namespace SuperAgilisGUI
                 {
                     if (LastLabelX >= LineTop.X)
                     {
-                        Gr.DrawString(Text, this.Font, (DisabledX ? Gray2 : Gray1).Brush, LineTop.X, LineTop.Y - 14);
+                        using (Brush LabelBrush = (DisabledX ? Gray2 : Gray1).Brush)
+                            Gr.DrawString(Text, this.Font, LabelBrush, LineTop.X, LineTop.Y - 14);
                         LastLabelX = LineTop.X - TextSize.Width;
                     }
                 }
@@ -409,9 +411,12 @@ namespace SuperAgilisGUI
                 PointF LineTop = new PointF(ClientSize.Width, RenderPosGrid.Y);
 
                 Gr.DrawLine(Gray1, LineBot, LineTop);
-                Gr.DrawString(Py.ToString(FormatString), this.Font, (DisabledY?Gray2:Gray1).Brush, LineBot.X, LineBot.Y);
+                using (Brush LabelBrush = (DisabledY?Gray2:Gray1).Brush)
+                    Gr.DrawString(Py.ToString(FormatString), this.Font, LabelBrush, LineBot.X, LineBot.Y);
                 Py += (float)GridY;
             }
+            Gray1.Dispose();
+            Gray2.Dispose();
         }
         //------------------------------------------------------------------------------------
         protected override void OnPaint(PaintEventArgs Evt)
@@ -459,6 +464,8 @@ namespace SuperAgilisGUI
             PointF P = SpaceToScreen((float)CurX, (float)CurY);
             Gr.DrawLine(Blk, P.X, P.Y - 8, P.X, P.Y + 8);
             Gr.DrawLine(Blk, P.X - 8, P.Y, P.X + 8, P.Y);
+            EOR.Dispose();
+            Blk.Dispose();
         }
     }
 }

@@ -165,9 +165,9 @@ namespace SuperAgilisGUI
 			if (OnMoveRequest != null)
 			{
 				Console.WriteLine("Move Request");
-				// This sends SpeedX and SpeedY without the reversal factors that OnKeyDown
-				// applies. The release event fires even if the speed was already zero.
-				OnMoveRequest(SpeedX, SpeedY, StepSize);
+				// The remaining speeds get the same reversal factors as in OnKeyDown. The release
+				// event fires even if the speed was already zero.
+				OnMoveRequest(ReversedX ? -SpeedX : SpeedX, ReversedY ? -SpeedY : SpeedY, StepSize);
 				Focus();
 				Refresh();
 			}
@@ -286,6 +286,12 @@ namespace SuperAgilisGUI
 			Gr.DrawPath(CrossPen, CrossPath);
 			Gr.RotateTransform(90.0f);
 			Gr.DrawPath(CrossPen, CrossPath);
+			N_Brush.Dispose();
+			GrPath.Dispose();
+			GrPathBack.Dispose();
+			R.Dispose();
+			CrossPath.Dispose();
+			CrossPen.Dispose();
 		}
 		#endregion Private methods
 		// ////////////////////////////////////////////////////////////////////
@@ -309,7 +315,8 @@ namespace SuperAgilisGUI
 				var To = new Point(From.X, GridStartY+GridHeight);
         Gr.DrawLine(Pen1, From, To);
         // Tick
-        Gr.DrawString((i-4).ToString(), Font, DisabledX ? Pen2.Brush : Pen1.Brush, To.X - 6, To.Y + 1);
+        using (Brush TickBrush = DisabledX ? Pen2.Brush : Pen1.Brush)
+          Gr.DrawString((i-4).ToString(), Font, TickBrush, To.X - 6, To.Y + 1);
 			}
 			for( var i = 0; i < 9; i++ )
 			{
@@ -317,12 +324,15 @@ namespace SuperAgilisGUI
 				var To = new Point(From.X+GridWidth, From.Y);
         Gr.DrawLine(Pen1, From, To);
         // Tick
-        Gr.DrawString((8-i-4).ToString(), Font, DisabledY ? Pen2.Brush : Pen1.Brush, From.X-14, From.Y-6);
+        using (Brush TickBrush = DisabledY ? Pen2.Brush : Pen1.Brush)
+          Gr.DrawString((8-i-4).ToString(), Font, TickBrush, From.X-14, From.Y-6);
 			}
 			// Draw Stick
       var CenterX = (int)(LineWidth * SpeedX);
 			var CenterY = (int)(LineHeight * -SpeedY);
 			DrawStick(Gr, CenterX+GridWidth/2+GridStartX, CenterY+GridHeight/2+GridStartY);
+			Pen1.Dispose();
+			Pen2.Dispose();
 		}
 		#endregion Graphic functions
 	}
@@ -338,8 +348,7 @@ namespace SuperAgilisGUI
 		#endregion Public properties
 		#region Public events
 		/// <summary>
-		/// This event hides Control.Click and is raised on every mouse release, including a release
-		/// outside the button.
+		/// This event hides Control.Click and is raised on a mouse release over the button.
 		/// </summary>
 		public event EventHandler Click;
 		#endregion Public events
@@ -390,7 +399,7 @@ namespace SuperAgilisGUI
 		{
 			base.OnMouseUp( e );
 			Pressed = false;
-			if (Click != null)
+			if (Click != null && ClientRectangle.Contains(e.Location))
 			{
 				Click(this, new EventArgs());
 			}
@@ -441,6 +450,10 @@ namespace SuperAgilisGUI
 			Gr.DrawString(Text, Font, Fnt, ClientRectangle, Sf);
       // The border is drawn last so the fill and text do not cover it.
       Gr.DrawRoundedRectangle( Pen, ClientRectangle, 2 );
+			Pen.Dispose();
+			Brush.Dispose();
+			Fnt.Dispose();
+			Sf.Dispose();
 		}
 		#endregion Graphic functions
 	}
@@ -532,6 +545,7 @@ namespace SuperAgilisGUI
 				Fill = new SolidBrush(OffColor);
 			}
 			Gr.FillEllipse(Fill, 1, 1, Diameter, Diameter);
+			Fill.Dispose();
 		}
 		#endregion Graphic methods
 	}
@@ -677,11 +691,11 @@ namespace SuperAgilisGUI
       }
 
       float range = _MaxValue - _MinValue;
-      // This normalises by the range alone, without subtracting the minimum, so the squared
-      // scaling starts from zero only when MinValue is 0. For range 0 to 3 and Value 1.5, normVal
-      // = 0.5 and the skewed value = 0.75. An equal minimum and maximum divides by zero.
-      float normVal = _Value / range;
-      float skewAmt = normVal * normVal * range;
+      // The offset from the minimum is normalised by the range and squared, so the skewed value
+      // also runs from MinValue to MaxValue. For range 0 to 3 and Value 1.5, normVal = 0.5 and the
+      // skewed value = 0.75. An equal minimum and maximum divides by zero.
+      float normVal = (_Value - _MinValue) / range;
+      float skewAmt = _MinValue + normVal * normVal * range;
       
       _SkewedVal = skewAmt;
 
@@ -757,6 +771,7 @@ namespace SuperAgilisGUI
         var Rect = ClientRectangle;
         Rect.Width = BarWidth;
         Gr.FillRoundedRectangle(Brush, Rect, 3);
+        Brush.Dispose();
       }
 			// Border
 			var BorderPen = new Pen( BorderColor );
@@ -766,6 +781,7 @@ namespace SuperAgilisGUI
 			RectB.Width = RectB.Width - 1;
 			RectB.Height = RectB.Height - 1;
 			Gr.DrawRoundedRectangle(BorderPen, RectB, 3);
+			BorderPen.Dispose();
 			// Text
 
 			if (Text.Length > 0)
@@ -784,7 +800,9 @@ namespace SuperAgilisGUI
 				var Sf = new StringFormat();
 				Sf.Alignment = StringAlignment.Center;
 				Sf.LineAlignment = StringAlignment.Center;
-				Gr.DrawString(Text0, Font, new SolidBrush(ForeColor), new RectangleF(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height), Sf);
+				using (Brush TextBrush = new SolidBrush(ForeColor))
+					Gr.DrawString(Text0, Font, TextBrush, new RectangleF(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height), Sf);
+				Sf.Dispose();
 			}
 		}
 		#endregion Graphic functions

@@ -121,15 +121,19 @@ namespace SuperAgilisGUI
 														Swap(ref B, ref D);
 													}
 												}
-												e.Graphics.DrawLine(new Pen(DividerColor, 2), A, B);
-												e.Graphics.DrawLine(new Pen(DividerColor, 2), B, C);
-												e.Graphics.DrawLine(new Pen(DividerColor, 2), C, D);
+												using (Pen DividerPen = new Pen(DividerColor, 2))
+												{
+													e.Graphics.DrawLine(DividerPen, A, B);
+													e.Graphics.DrawLine(DividerPen, B, C);
+													e.Graphics.DrawLine(DividerPen, C, D);
+												}
 											}
 											else
 											{
 												Point pnt2 = new Point(r.X + r.Width - 1, r.Y);
 												Point pnt3 = new Point(r.X + r.Width - 1, r.Y + r.Height + 1);
-												e.Graphics.DrawLine(new Pen(DividerColor, 1), pnt2, pnt3);
+												using (Pen DividerPen = new Pen(DividerColor, 1))
+													e.Graphics.DrawLine(DividerPen, pnt2, pnt3);
 											}
 											float tabX = 0, tabY = 0;
 											if (Alignment == TabAlignment.Top || Alignment == TabAlignment.Bottom)

@@ -61,7 +61,7 @@ namespace SuperAgilisGUI
 			BtnDown.ArrowDirection = EArrowDirection.Down;
 			BtnDown.CornerRounding = 0;
 			BtnDown.DrawBorder = false;
-			BtnDown.Click += BtnDown_MouseDown;
+			BtnDown.MouseDown += BtnDown_MouseDown;
 
 			Text = "0.0";
 			MinValue = 0d;

@@ -44,7 +44,6 @@ namespace SuperAgilisGUI
 					// Enter moves to the next tab stop in the parent, wrapping at the end.
 					this.Parent.SelectNextControl(this, true, true, true, true);
 				}
-				this.Focus();
 			}
 		}
 	}

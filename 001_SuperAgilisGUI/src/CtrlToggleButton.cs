@@ -84,6 +84,8 @@ namespace SuperAgilisGUI
 				Btn.X += (ClientRectangle.Width - ClientRectangle.Height);
 			}
 			G.FillEllipse(BtnB, Btn);
+			B.Dispose();
+			BtnB.Dispose();
 		}
 	}
 }

@@ -251,6 +251,9 @@ namespace SuperAgilisGUI
         {
             int CurAxe = (int)((Control)sender).Tag;
             Axe[CurAxe].Cmd_ST();
+            // The STOP of the tracking page stops both axes.
+            if (sender == BtnTrackingStop)
+                Axe[1].Cmd_ST();
         }
 
 
@@ -931,11 +934,12 @@ namespace SuperAgilisGUI
                             break;
                     }
 
-                    // Unlike the other waits, this one has no exit on Disabled or on a stop
-                    // request; it ends only when the reported state leaves MovingClosedLoop.
+                    // This wait ends when the reported state leaves MovingClosedLoop, or on a stop
+                    // request.
                     while (Axe[CurAxe].LastStateSimple == EControllerSimpleState.MovingClosedLoop)
                     {
                         Thread.Yield();
+                        if (!CycleActive[CurAxe]) break;
                     }
 
 
@@ -966,6 +970,7 @@ namespace SuperAgilisGUI
                     while (Axe[CurAxe].LastStateSimple == EControllerSimpleState.MovingClosedLoop)
                     {
                         Thread.Yield();
+                        if (!CycleActive[CurAxe]) break;
                     }
                     
 
@@ -987,7 +992,7 @@ namespace SuperAgilisGUI
                 this.Invoke(new MethodInvoker(() => { Btn.ForeColor = CYMENEXColors.White; }));
                 LogMsg(ELogType.LogInfo, "Motion Cycle ended");
 
-                lock (CycleThreads[CurAxe])
+                lock (CycleThreads)
                 {
                     // Clearing the slot lets BtnRunCycle_Click start a new cycle for this axis.
                     CycleThreads[CurAxe] = null;
@@ -1017,7 +1022,7 @@ namespace SuperAgilisGUI
             // selected.
             for (int i = 0; i < 3; i++)
             {
-                int LastIndex = CmbSavedPosX.SelectedIndex;
+                int LastIndex = CmbSavedPos[i].SelectedIndex;
                 // Update combos with saved pos if any...
                 CmbSavedPos[i].Items.Clear();
                 foreach (NamedPosition NamedPos in LstPosition)

@@ -145,6 +145,7 @@ namespace SuperAgilisGUI
                     }
                 }
             }
+            Dlg.Dispose();
         }
 
         private void BtnSaveHistoryAsCmd_Click(object sender, EventArgs e)
@@ -164,6 +165,7 @@ namespace SuperAgilisGUI
 
                 File.WriteAllText(Dlg.FileName, Buffer);
             }
+            Dlg.Dispose();
         }
         private void BtnSaveCmdHistory_Click(object sender, EventArgs e)
         {
@@ -182,6 +184,7 @@ namespace SuperAgilisGUI
 
                 File.WriteAllText(Dlg.FileName, Buffer);
             }
+            Dlg.Dispose();
         }
 
         private void LstCmdHistory_MouseDoubleClick(object sender, MouseEventArgs e)

@@ -2357,6 +2357,7 @@ namespace SuperAgilisGUI
             this.EdtStepCountY.Tag = 1;
             this.EdtStepCountY.Text = "1";
             this.EdtStepCountY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.EdtStepCountY.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxValidatingPositiveInt);
             // 
             // BtnOpenLoopIncMoreY
             // 

@@ -279,6 +279,7 @@ namespace SuperAgilisGUI
                 if (LogStream != null)
                     LogStream.Close();
                 LogStream = null;
+                MessageBox.Show("Invalid log file path , name or acces rights !");
             }
             return LogStream != null;
         }

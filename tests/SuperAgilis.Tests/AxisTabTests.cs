@@ -255,12 +255,15 @@ namespace SuperAgilis.Tests
             using (Harness H = Connected(X, 0))
             {
                 ClosedLoop(H);
-                H.Get<CtrlSpinner>("SpinTargetPos2X").Value = 1;
+                H.Get<CtrlSpinner>("SpinTargetPos2X").Value = 10;
                 H.Get<CtrlSpinner>("SpinCycleCountX").Value = 100;
                 H.Click("BtnRunCycle_Click", "BtnRunCycleX");
-                Harness.WaitUntil(() => H.Get<bool[]>("CycleActive")[0], 5000);
+                // Stopped while no polling updates the state, which then stays MovingClosedLoop.
+                H.PollUntil(() => H.Axe(0).LastStateSimple == EControllerSimpleState.MovingClosedLoop);
+                H.Get<System.Windows.Forms.Timer>("TmrRefresh").Enabled = false;
                 H.Click("BtnRunCycle_Click", "BtnRunCycleX");
                 Harness.WaitUntil(() => H.Get<Thread[]>("CycleThreads")[0] == null, 10000);
+                H.Get<System.Windows.Forms.Timer>("TmrRefresh").Enabled = true;
 
                 H.Click("BtnRunCycle_Click", "BtnRunCycleX");
                 Thread Cycle = H.Get<Thread[]>("CycleThreads")[0];

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SuperAgilisGUI.Properties;
 using Xunit;
@@ -110,6 +111,14 @@ namespace SuperAgilis.Tests
                 Path_.Text = Dir;
                 Assert.True(ValidateLogBox(H));
                 Assert.True(File.Exists(Path.Combine(Dir, "SA_Log.txt")));
+
+                // Enter in a box moves the focus on to the next one.
+                Control Polling = H.Get<Control>("EdtPollingInterval");
+                Polling.Focus();
+                Assert.True(Polling.Focused);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Polling, new object[] { new KeyEventArgs(Keys.Return) });
+                Harness.Pump(100);
+                Assert.False(Polling.Focused);
                 H.Get<CheckBox>("ChkLogDebug").Checked = true;
                 H.Get<CheckBox>("ChkLogInfo").Checked = false;
                 H.Get<SuperAgilisGUI.CtrlToggleButton>("ChkReverseY").State = true;

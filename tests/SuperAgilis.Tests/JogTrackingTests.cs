@@ -40,10 +40,13 @@ namespace SuperAgilis.Tests
                 H.PollUntil(() => H.Axe(1).LastState == EControllerState.ReadyOpenLoop_jogging);
                 Assert.StartsWith("Y : ", H.Get<Label>("LblJogPosY").Text);
 
-                // Reversed X at speed 4: the right key jogs towards negative positions.
+                // Reversed X at speed 4: the right key jogs towards negative positions, also once
+                // the up key held before it is released.
                 Raise(Speed, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, Speed.Width - 2, 2, 0));
                 H.Get<CtrlToggleButton>("ChkReverseX").State = true;
+                Raise(Grid, "OnKeyDown", new KeyEventArgs(Keys.Up));
                 Raise(Grid, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                Raise(Grid, "OnKeyUp", new KeyEventArgs(Keys.Up));
                 H.PollUntil(() => H.Axe(0).GetRawEncoderPos() < -0.5);
                 Raise(Grid, "OnKeyUp", new KeyEventArgs(Keys.Right));
                 H.PollUntil(() => H.Axe(0).LastState == EControllerState.ReadyOpenLoop_jogging);
@@ -93,6 +96,15 @@ namespace SuperAgilis.Tests
                 H.PollUntil(() => H.Axe(0).LastRfs);
                 Assert.False(H.Get<Label>("LblTrackingStageNotRefX").Visible);
                 Assert.True(H.Get<CtrlGridControl>("GridTracking").ShowEORX);
+
+                // STOP on this page stops both axes.
+                H.Axe(0).MoveAbsolute(-10);
+                H.Axe(1).DoJog(4, 20);
+                H.PollUntil(() => H.Axe(0).LastStateSimple == EControllerSimpleState.MovingClosedLoop &&
+                                  H.Axe(1).LastStateSimple == EControllerSimpleState.Jogging);
+                H.Click("BtnStop_Click", "BtnTrackingStop");
+                H.PollUntil(() => H.Axe(0).LastStateSimple == EControllerSimpleState.ReadyClosedLoop &&
+                                  H.Axe(1).LastStateSimple == EControllerSimpleState.ReadyOpenLoop, 3000);
 
                 H.Axe(0).Cmd_MM(0);
                 H.PollUntil(() => H.Axe(0).LastStateSimple == EControllerSimpleState.Disabled);
