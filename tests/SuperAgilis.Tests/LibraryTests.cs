@@ -28,8 +28,12 @@ namespace SuperAgilis.Tests
                 Assert.Equal(0, Second.VE(1, out Version, out Err));
                 Assert.Equal("CONEX-SAG-LS32P 1.0.0", Version.Trim());
 
+                // The port stays open for the other controller.
                 Assert.Equal(0, First.CloseInstrument());
                 Assert.Equal(1, Global_COM.GetPortCounter(Stage.Port));
+                Assert.Equal(0, Second.VE(1, out Version, out Err));
+                Assert.Equal(0, Second.CloseInstrument());
+                Assert.Equal(0, Global_COM.GetPortCounter(Stage.Port));
             }
         }
 
@@ -89,7 +93,7 @@ namespace SuperAgilis.Tests
                 SuperAGILIS C = Open(Stage);
                 string ErrorWord, State, Code, Text, Version;
                 double Position, Target, Rfs, Travel;
-                int Moving;
+                int Moving, Mode;
 
                 Assert.Equal(0, C.TS(1, out ErrorWord, out State, out Err));
                 Assert.Equal(new[] { "", "0A" }, new[] { ErrorWord, State });
@@ -99,6 +103,8 @@ namespace SuperAgilis.Tests
                 C.TS(1, out ErrorWord, out State, out Err);
                 Assert.Equal(1, Moving);
                 Assert.Equal("29", State);
+                Assert.Equal(0, C.MM_Get(1, out Mode, out Err));
+                Assert.Equal(1, Mode);
                 Thread.Sleep(600);
                 C.TP(1, out Position, out Err);
                 C.TH(1, out Target, out Err);

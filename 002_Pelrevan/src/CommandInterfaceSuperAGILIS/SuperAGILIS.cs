@@ -3732,7 +3732,7 @@ namespace CommandInterfaceSuperAGILIS
 				// for example "1AC command: Communication error 3".
 				errorDesc = string.Format("{0} command: Communication error {1}", commandString, returnCode);
 				if (responseString.Length > 0)
-					MessageBox.Show(errString, "Communication error");
+					MessageBox.Show(errorDesc, "Communication error");
 			}
 			return errorDesc;
 		}
@@ -3798,8 +3798,8 @@ namespace CommandInterfaceSuperAGILIS
 			{
 				if (response.Length > 0)
 				{
-					// find last command character
-					int indexCmd = response.IndexOf(command[command.Length - 1]);
+					// find last command character, its last place, so that "1MM1" gives 1
+					int indexCmd = response.LastIndexOf(command[command.Length - 1]);
 					if (indexCmd >= 0) response = response.Substring(indexCmd + 1, response.Length - indexCmd - 1);
 					iValue = int.Parse(response, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat);
 				}

@@ -52,6 +52,11 @@ namespace Pelrevan.Communication.VCP
 
         private Semaphore m_semVCP;
 
+        // One binary semaphore per shared SerialPort, so that every instance using the same COM
+        // name waits on the same one.
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<SerialPort, Semaphore> m_PortSemaphores =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<SerialPort, Semaphore>();
+
         private string m_strSerialPortName;
 
         private long m_frequency;
@@ -87,7 +92,7 @@ namespace Pelrevan.Communication.VCP
             // milliseconds.
             QueryPerformanceFrequency(out m_frequency);
 
-            // binary semaphore creation and initialization
+            // binary semaphore creation and initialization; Open replaces it by the port's own
             m_semVCP = new Semaphore(SEMAPHORE_INITIAL_COUNT, SEMAPHORE_MAXIMUM_COUNT);
             // release VCP semaphore (will be taken when task is running)
             if (m_semVCP != null)
@@ -119,6 +124,7 @@ namespace Pelrevan.Communication.VCP
                 // SerialPort. An open shared port is never reconfigured, so the first opener's
                 // baud rate and timeouts stay in force.
                 m_COMM = Global_COM.GetSerialPortInstance(strPortName);
+                m_semVCP = m_PortSemaphores.GetValue(m_COMM, p => new Semaphore(SEMAPHORE_MAXIMUM_COUNT, SEMAPHORE_MAXIMUM_COUNT));
                 if (m_COMM != null && !m_COMM.IsOpen)
                 {
                     // serial port setup
@@ -185,6 +191,7 @@ namespace Pelrevan.Communication.VCP
             {
                 m_strSerialPortName = strPortName;
                 m_COMM = Global_COM.GetSerialPortInstance(strPortName);
+                m_semVCP = m_PortSemaphores.GetValue(m_COMM, p => new Semaphore(SEMAPHORE_MAXIMUM_COUNT, SEMAPHORE_MAXIMUM_COUNT));
                 if (m_COMM != null && !m_COMM.IsOpen)
                 {
                     // serial port setup
@@ -246,11 +253,14 @@ namespace Pelrevan.Communication.VCP
 
                     // decrement counter
                     int iTemp = Global_COM.DecrementPortCounter(m_strSerialPortName);
-                    // remove serial port instance if counter equal 0
+                    // remove and close the serial port instance if counter equal 0; other users
+                    // keep a shared port open, and this instance lets go of it
                     if (iTemp == 0)
+                    {
                         Global_COM.RemoveSerialPortInstance(m_strSerialPortName);
-
-                    m_COMM.Close();
+                        m_COMM.Close();
+                    }
+                    m_COMM = null;
                     if (m_semVCP != null)
                         m_semVCP.Release();
                 }
@@ -289,8 +299,9 @@ namespace Pelrevan.Communication.VCP
                 // command sending
                 if (m_COMM != null && m_COMM.IsOpen)
                 {
-                    if (m_semVCP != null)
-                        m_semVCP.WaitOne(TIMEOUT_W);
+                    // Without the lock nothing is sent, and nothing is released.
+                    if (m_semVCP != null && !m_semVCP.WaitOne(TIMEOUT_W))
+                        return ERR_TIMEOUT;
 
                     // NewLine is set on the shared port before every write because ReadResponse
                     // and SendAndWaitResponse switch it to the read terminator.
@@ -353,8 +364,8 @@ namespace Pelrevan.Communication.VCP
                 {
                     if (m_COMM.IsOpen)
                     {
-                        if (m_semVCP != null)
-                            m_semVCP.WaitOne(TIMEOUT_R);
+                        if (m_semVCP != null && !m_semVCP.WaitOne(TIMEOUT_R))
+                            return ERR_TIMEOUT;
 
                         int iTimeout = m_COMM.ReadTimeout;
                         iError = NO_ERROR;
@@ -485,8 +496,8 @@ namespace Pelrevan.Communication.VCP
                 {
                     if (m_COMM.IsOpen)
                     {
-                        if (m_semVCP != null)
-                            m_semVCP.WaitOne(15000);
+                        if (m_semVCP != null && !m_semVCP.WaitOne(15000))
+                            return ERR_TIMEOUT;
 
                         // command sending
                         m_COMM.NewLine = m_strTerminatorIN;

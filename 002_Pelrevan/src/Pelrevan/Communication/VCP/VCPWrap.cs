@@ -78,7 +78,7 @@ namespace Pelrevan.Communication.VCP
         public int Open(string instrumentKey, int baudrate)
         {
             // The lock guards only this wrapper; other wrappers on the same COM name share the
-            // port, and they are ordered only through each SerialCom's own semaphore.
+            // port, and they are ordered through the semaphore SerialCom keeps for that port.
             lock (this)
             {
                 m_strPortName = instrumentKey;
