@@ -55,6 +55,7 @@ namespace SuperAgilisGUI
                 if (Axe[CurAxe].Port.OpenInstrument(cmd.Text) != 0)
                 {
                     LogMsg(ELogType.LogError, "Unable to open port " + cmd.Text);
+                    LblCon[CurAxe].Text = "Not connected";
                     return;
                 }
 
@@ -176,13 +177,16 @@ namespace SuperAgilisGUI
             LblCon[CurAxe].ForeColor = Color.Red;
             LblCon[CurAxe].Text = "Not Connected";
 
-            // Stops the refresh timer for both axes. It restarts only when an axis connects.
-            TmrRefresh.Enabled = false;
+            // The refresh timer and the tabs of both axes stay on while the other axis is
+            // connected; else they stop until an axis connects.
+            int OtherAxe = (CurAxe + 1) % 2;
+            bool OtherConnected = TabMains[OtherAxe].Enabled;
+            TmrRefresh.Enabled = OtherConnected;
 
             TabMains[CurAxe].Enabled = false;
-            TabDiagnostics.Enabled = false;
-            TabTracking.Enabled = false;
-            TabJogging.Enabled = false;
+            TabDiagnostics.Enabled = OtherConnected;
+            TabTracking.Enabled = OtherConnected && Axe[OtherAxe].Features.Encoder;
+            TabJogging.Enabled = OtherConnected;
 
 
             // Turn off TRACKING
