@@ -28,6 +28,22 @@ namespace SuperAgilis.Tests
                 Assert.Equal(0, Second.VE(1, out Version, out Err));
                 Assert.Equal("CONEX-SAG-LS32P 1.0.0", Version.Trim());
 
+                // While one controller's query holds the port (no one answers address 2, so it
+                // waits for its read time-out), a write of the other that cannot have it in time
+                // fails, and the query ends as it would alone.
+                int Held = 0;
+                double Acc;
+                Thread Holder = new Thread(() =>
+                {
+                    try { Held = First.AC_Get(2, out Acc, out Err); }
+                    catch (SemaphoreFullException) { Held = -1; }
+                });
+                Holder.Start();
+                Thread.Sleep(300);
+                Assert.Equal(1, Second.WriteToInstrument("1XF500", out Version));
+                Holder.Join();
+                Assert.Equal(SuperAGILIS.FAILURE, Held);
+
                 // The port stays open for the other controller.
                 Assert.Equal(0, First.CloseInstrument());
                 Assert.Equal(1, Global_COM.GetPortCounter(Stage.Port));
