@@ -7,5 +7,5 @@ stubs/start-controller.sh /dev/ttyUSB0 CONEX-SAG-LS32P & X=$!
 stubs/start-controller.sh /dev/ttyUSB1 CONEX-SAG-LS16 & Y=$!
 trap 'kill $X $Y 2>/dev/null' EXIT
 run=(); [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a -s "-screen 0 1280x1024x24")
-cd 001_SuperAgilisGUI/bin/Debug/net48
+cd SuperAgilisGUI/bin/Debug/net48
 LD_PRELOAD="$OLDPWD/stubs/kernel32/kernel32.so" MONO_IOMAP=all "${run[@]}" mono SuperAgilisGUI.exe
