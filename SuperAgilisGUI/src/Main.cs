@@ -41,7 +41,7 @@ namespace SuperAgilisGUI
         [Description("Ready OpenLoop after homing")]
         ReadyOpenLoop_homing = 11,
         [Description("Ready OpenLoop after stepping")]
-        ReadyOpenLoop_readycl = 12,
+        ReadyOpenLoop_stepping = 12,
         [Description("Ready OpenLoop after config")]
         ReadyOpenLoop_config = 13,
         [Description("Ready OpenLoop Param error")]
@@ -66,13 +66,10 @@ namespace SuperAgilisGUI
         ReadyClosedLoop_homing = 50,
         [Description("Ready ClosedLoop after moving")]
         ReadyClosedLoop_movingcl = 51,
-        /// <summary>
-        /// The name and the Description disagree; the Description is the text shown.
-        /// </summary>
         [Description("Ready ClosedLoop after disable")]
-        ReadyClosedLoop_homing2 = 52,
+        ReadyClosedLoop_disable = 52,
         [Description("Ready ClosedLoop after referencing")]
-        ReadyClosedLoop_homing3 = 53,
+        ReadyClosedLoop_referencing = 53,
         [Description("Disabled after ready")]
         Disabled_readyclosedloop = 60,
         [Description("Disabled after moving")]

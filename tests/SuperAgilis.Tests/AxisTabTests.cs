@@ -125,7 +125,7 @@ namespace SuperAgilis.Tests
                 H.Axe(0).Cmd_MM(0);
                 H.PollUntil(() => H.Get<Control>("BtnMultiActionX").Text == "Error! Enable CL");
                 H.Click("BtnMultiAction_Click", "BtnMultiActionX");
-                H.PollUntil(() => H.Axe(0).LastState == EControllerState.ReadyClosedLoop_homing2);
+                H.PollUntil(() => H.Axe(0).LastState == EControllerState.ReadyClosedLoop_disable);
 
                 H.Click("BtnMultiAction_Click", "BtnMultiActionX");
                 H.PollUntil(() => H.Axe(0).LastState == EControllerState.ReadyOpenLoop);
