@@ -320,7 +320,7 @@ namespace SuperAgilisGUI
         {
             PointF Res = new PointF();
 
-            Res.X = (float)(MinX + (float)(Scx) * RatioX);
+            Res.X = (float)(MinX + Scx * RatioX);
             Res.Y = (float)(MinY + (RenderHeight - Scy) * RatioY);
 
             return Res;

@@ -311,7 +311,7 @@ namespace SuperAgilisGUI
 			var LineHeight = (float)(GridHeight) / 8;
 			for( var i = 0; i < 9; i++ )
 			{
-				var From = new Point((int)(i*LineWidth)+GridStartX, (int)(GridStartY));
+				var From = new Point((int)(i*LineWidth)+GridStartX, GridStartY);
 				var To = new Point(From.X, GridStartY+GridHeight);
         Gr.DrawLine(Pen1, From, To);
         // Tick
@@ -320,7 +320,7 @@ namespace SuperAgilisGUI
 			}
 			for( var i = 0; i < 9; i++ )
 			{
-				var From = new Point((int)(GridStartX), (int)(i*LineHeight)+GridStartY);
+				var From = new Point(GridStartX, (int)(i*LineHeight)+GridStartY);
 				var To = new Point(From.X+GridWidth, From.Y);
         Gr.DrawLine(Pen1, From, To);
         // Tick

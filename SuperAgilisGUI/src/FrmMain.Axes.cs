@@ -135,7 +135,7 @@ namespace SuperAgilisGUI
             // They become the saved slider values, while the sliders themselves show the full
             // range of -100 and 100.
             Tuple<int, int> XupXdn = Axe[CurAxe].Cmd_GetXU();
-            JogStepSize.Value = (int)XupXdn.Item2;
+            JogStepSize.Value = XupXdn.Item2;
 
             SavedXUM[CurAxe] = XupXdn.Item1;
             SavedXUP[CurAxe] = XupXdn.Item2;
@@ -454,7 +454,7 @@ namespace SuperAgilisGUI
             }
             // The sign of the step count gives the direction. The reverse setting flips it, so the
             // buttons match the displayed axis.
-            Axe[CurAxe].MoveStepping(FSkewed, (int) ((-Steps) * GetReversedAxeMul(CurAxe)));
+            Axe[CurAxe].MoveStepping(FSkewed, -Steps * GetReversedAxeMul(CurAxe));
         }
 
         private void BtnOpenLoopInc_Click(object sender, EventArgs e)
@@ -466,7 +466,7 @@ namespace SuperAgilisGUI
             {
                 Axe[CurAxe].Cmd_SetXU((int)SldXUM[CurAxe].Value, (int)SldXUP[CurAxe].Value);
             }
-            Axe[CurAxe].MoveStepping(FSkewed, (int)((Steps) * GetReversedAxeMul(CurAxe)));
+            Axe[CurAxe].MoveStepping(FSkewed, Steps * GetReversedAxeMul(CurAxe));
         }
 
         private void BtnOpenLoopDecMore_Click(object sender, EventArgs e)
@@ -479,7 +479,7 @@ namespace SuperAgilisGUI
 
             Axe[CurAxe].Cmd_SetXU(-100, 100);
 
-            Axe[CurAxe].MoveStepping(FSkewed, (int)((-Steps) * GetReversedAxeMul(CurAxe)));
+            Axe[CurAxe].MoveStepping(FSkewed, -Steps * GetReversedAxeMul(CurAxe));
         }
 
         private void BtnOpenLoopIncMore_Click(object sender, EventArgs e)
@@ -488,7 +488,7 @@ namespace SuperAgilisGUI
             int Steps = int.Parse(EdtStepCount[CurAxe].Text);
             int FSkewed = 10000;
             Axe[CurAxe].Cmd_SetXU(-100, 100);
-            Axe[CurAxe].MoveStepping(FSkewed, (int)(( Steps) * GetReversedAxeMul(CurAxe)));
+            Axe[CurAxe].MoveStepping(FSkewed, Steps * GetReversedAxeMul(CurAxe));
         }
 
 
@@ -516,8 +516,7 @@ namespace SuperAgilisGUI
         private void OnBarScanValueChanged(object sender, float Value)
         {
             int CurAxe = ((int)((Control)sender).Tag);
-            double rValue = ((CtrlSlider)sender).Value;
-            Axe[CurAxe].SetScanValue(rValue);
+            Axe[CurAxe].SetScanValue(((CtrlSlider)sender).Value);
         }
 
 
@@ -771,9 +770,7 @@ namespace SuperAgilisGUI
             int CurAxe = (int)((Control)sender).Tag;
             // The device values are read back afterwards, so the controls show what the axis
             // holds, not what was typed.
-            double DataMin = SpinMinEOR[CurAxe].Value; ;
-            double DataMax = SpinMaxEOR[CurAxe].Value; ;
-            Axe[CurAxe].SetSLSR(DataMin, DataMax);
+            Axe[CurAxe].SetSLSR(SpinMinEOR[CurAxe].Value, SpinMaxEOR[CurAxe].Value);
             RefreshEOR();
         }
 
@@ -809,8 +806,6 @@ namespace SuperAgilisGUI
         private void BtnRunCycle_Click(object sender, EventArgs e)
         {
             CtrlRoundButton Btn = (CtrlRoundButton)sender;
-
-            Stopwatch Watch = new Stopwatch();
 
             int CurAxe = (int)((Control)sender).Tag;
             // One button toggles the cycle. While a cycle runs, a click only clears the flag and
@@ -1008,15 +1003,13 @@ namespace SuperAgilisGUI
         private void BtnGoPos1_Click(object sender, EventArgs e)
         {
             int CurAxe = (int)((Control)sender).Tag;
-            double Position = SpinTargetPos1[CurAxe].Value;
-            Axe[CurAxe].MoveAbsolute(Position);
+            Axe[CurAxe].MoveAbsolute(SpinTargetPos1[CurAxe].Value);
         }
 
         private void BtnGoPos2_Click(object sender, EventArgs e)
         {
             int CurAxe = (int)((Control)sender).Tag;
-            double Position = SpinTargetPos2[CurAxe].Value;
-            Axe[CurAxe].MoveAbsolute(Position);
+            Axe[CurAxe].MoveAbsolute(SpinTargetPos2[CurAxe].Value);
         }
 
         private void RefreshSavedPosCombo()

@@ -458,9 +458,8 @@ namespace SuperAgilisGUI
                 // only in that case.
                 if (axe.Port != null)
                 {
-                    var name    = axe.Features.Name;
                     AddSeparator();
-                    AddItem("Axe " + axe.Name + " connected Models : ", name);
+                    AddItem("Axe " + axe.Name + " connected Models : ", axe.Features.Name);
                     AddItem("", axe.GetVersion());
                     
                 }

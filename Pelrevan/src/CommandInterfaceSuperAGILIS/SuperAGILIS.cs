@@ -420,7 +420,7 @@ namespace CommandInterfaceSuperAGILIS
 					return SUCCESS;
 				}
 				// query command so expect a response
-				int retVal = m_COM.Query(command, ref respBuilder);
+				m_COM.Query(command, ref respBuilder);
 				// The '?' and everything after it are removed, so the echo check below looks for
 				// the bare command. For example, "1AC?" is checked as "1AC" in the reply.
 				if (command.Contains(QMark))
