@@ -330,7 +330,7 @@ namespace CommandInterfaceSuperAGILIS
 		public SuperAGILIS()
 		{
 			// Get the resource manager and the corresponding file for the current language after form initialization
-			m_resManager = new ResourceManager("Pelrevan.SUPERAGILIS.ResourceSuperAGILIS", typeof(Pelrevan.SuperAGILIS.ResourceSuperAGILIS).Assembly);
+			m_resManager = new ResourceManager("Pelrevan.SuperAGILIS.ResourceSuperAGILIS", typeof(Pelrevan.SuperAGILIS.ResourceSuperAGILIS).Assembly);
 			// These two resource texts label the command and the reply in every response-error
 			// message box.
 			m_getResourceCmdStr = m_resManager.GetString("Info_start_CMD");
