@@ -16,8 +16,8 @@ namespace SuperAgilisGUI
     {
         private void CmbComPort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox cmd = (ComboBox) sender;
-            int CurAxe = (int) cmd.Tag;
+            ComboBox Cmb = (ComboBox) sender;
+            int CurAxe = (int) Cmb.Tag;
             // Any change first disables this axis's UI and closes the old port. A failure while
             // closing is ignored so that a new port can still be opened.
             SwitchToDisconnectedMode(CurAxe);
@@ -37,7 +37,7 @@ namespace SuperAgilisGUI
             }
 
             
-            string ComToOpen = cmd.Text;
+            string ComToOpen = Cmb.Text;
             if (ComToOpen != "Disconnect")
             {
                 // Check that the port is not already used by the other axis.
@@ -52,9 +52,9 @@ namespace SuperAgilisGUI
                 Axe[CurAxe].Port = new SuperAGILIS();
 
                 LblCon[CurAxe].Text = "Connecting...";
-                if (Axe[CurAxe].Port.OpenInstrument(cmd.Text) != 0)
+                if (Axe[CurAxe].Port.OpenInstrument(Cmb.Text) != 0)
                 {
-                    LogMsg(ELogType.LogError, "Unable to open port " + cmd.Text);
+                    LogMsg(ELogType.LogError, "Unable to open port " + Cmb.Text);
                     LblCon[CurAxe].Text = "Not connected";
                     return;
                 }
@@ -65,17 +65,17 @@ namespace SuperAgilisGUI
                 {
                     if (CurAxe == 0)
                     {
-                        Properties.Settings.Default.LastComX = cmd.Text;
+                        Properties.Settings.Default.LastComX = Cmb.Text;
                     }
                     else
                     {
-                        Properties.Settings.Default.LastComY = cmd.Text;
+                        Properties.Settings.Default.LastComY = Cmb.Text;
                     }
                     SwitchToConnectedMode(CurAxe);
                 }
                 else
                 {
-                    LogMsg(ELogType.LogError, "There is no device on port " + cmd.Text);
+                    LogMsg(ELogType.LogError, "There is no device on port " + Cmb.Text);
 
                     Axe[CurAxe].Port.CloseInstrument();
                     LblCon[CurAxe].Text = "Not connected";
